@@ -24,24 +24,24 @@ public class LevelReset : MonoBehaviour, IPointerClickHandler
     {
         // Read every frame, so a changed selection applies on the next frame; an unmatched key
         // keeps the previous target.
-        string target1 = PlayerPrefs.GetString("target");
-        if (target1.Equals("truck"))
+        string targetName = PlayerPrefs.GetString("target");
+        if (targetName.Equals("truck"))
         {
             target = truck;
         }
-        if (target1.Equals("car1"))
+        if (targetName.Equals("car1"))
         {
             target = car1;
         }
-        if (target1.Equals("car2"))
+        if (targetName.Equals("car2"))
         {
             target = car2;
         }
-        if (target1.Equals("car1drive"))
+        if (targetName.Equals("car1drive"))
         {
             target = car1drive;
         }
-        if (target1.Equals("car2drive"))
+        if (targetName.Equals("car2drive"))
         {
             target = car2drive;
         }
